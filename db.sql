@@ -1,0 +1,1 @@
+CREATE TABLE Items (ID serial PRIMARY KEY, ItemName text, Price numeric);
